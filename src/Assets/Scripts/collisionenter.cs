@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class collisionenter : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () 
+	{
+	
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+	
+	}
+	
+	void OnTriggerEnter(Collider col)
+	{
+		if(col.gameObject.tag == "Player")
+		{
+			score.doublescore=true;
+			Debug.Log("adsfadsf");
+		}
+	}
+}

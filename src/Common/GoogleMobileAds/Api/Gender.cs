@@ -1,0 +1,18 @@
+namespace GoogleMobileAds.Api {
+    public enum Gender {
+        /// <summary>
+        /// Unknown gender.
+        /// </summary>
+        Unknown,
+
+        /// <summary>
+        /// Male gender.
+        /// </summary>
+        Male,
+
+        /// <summary>
+        /// Female gender.
+        /// </summary>
+        Female
+    }
+}
