@@ -16,7 +16,7 @@ public AudioClip sound ;
 	Time.timeScale = 1.0f ;
 	
 	}
-	void start()
+	void Start()
 	{
 	Time.timeScale = 1.0f ;
 	audio.Play();

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class animal1 : MonoBehaviour {
+
+	public static bool run;
+
+	void OnTriggerEnter(Collider col)
+	{
+		if(col.gameObject.tag == "Player")
+		{
+			run = true;
+		}
+	}
+}

@@ -1,0 +1,5 @@
+// A stand-in for the Google Mobile Ads plugin's AdSize: only interface signatures name it; the ad service is not rebuilt.
+namespace GoogleMobileAds.Api {
+    public class AdSize {
+    }
+}
