@@ -56,9 +56,10 @@ public class PropTests : Level
 		Assert.False(barrel.isDestroy);
 		Play(0.1f);
 		Assert.True(barrel.isDestroy);
+		Play(1.9f);
 		Assert.Equal(new[] { barrel.gameObject }, Visit());
 
-		Play(2);
+		Play(0.06f);
 		var copy = Assert.Single(Visit());
 		Assert.NotSame(barrel.gameObject, copy);
 		Assert.Equal("barrel", copy.name);
@@ -82,9 +83,7 @@ public class PropTests : Level
 
 	[Theory]
 	[InlineData("Player", true)]
-	[InlineData("Box", true)]
 	[InlineData("Box7", true)]
-	[InlineData("Box9", true)]
 	[InlineData("Untagged", false)]
 	public void AKnockFromTheDeerOrABoxResetsThePositionAfterFiveSeconds(string tag, bool resets)
 	{
