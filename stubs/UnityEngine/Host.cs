@@ -57,7 +57,7 @@ namespace UnityEngine
 				if (script.gameObject.active) Send(script, "Update");
 			Contacts();
 			foreach (var routine in routines.ToList())
-				if (clock + 1e-4 >= routine.resumeAt && routines.Contains(routine)) Step(routine);
+				if (clock + 1e-4 >= routine.resumeAt) Step(routine);
 			Drawn.Clear();
 			foreach (var script in Scripts())
 				if (script.gameObject.active) Send(script, "OnGUI");
