@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 
 public static class Program
@@ -171,9 +172,8 @@ public static class Program
 		body.transform.position = at;
 		body.AddComponent<Animation>();
 		var mover = body.AddComponent<T>();
-		var fields = typeof(T).GetFields().Where(field => field.FieldType == typeof(Transform)).ToList();
-		var points = fields.Where(field => field.Name.ToLower() != "mytransform").ToList();
-		fields.Except(points).Single().SetValue(mover, body.transform);
+		var points = Waypoints(typeof(T));
+		typeof(T).GetFields().Single(field => field.Name.ToLower() == "mytransform").SetValue(mover, body.transform);
 		for (int i = 0; i < points.Count; i++)
 		{
 			double angle = 2 * Math.PI * i / points.Count;
@@ -184,6 +184,10 @@ public static class Program
 		animals.Add(mover);
 		return mover;
 	}
+
+	// A mover's waypoint fields in the order it names them: its Transforms, less its own.
+	public static List<FieldInfo> Waypoints(Type mover) => mover.GetFields()
+		.Where(field => field.FieldType == typeof(Transform) && field.Name.ToLower() != "mytransform").ToList();
 
 	// An animal that flees: its animalN trigger stands around it.
 	public static T Animal<T, N>(Vector3 at) where T : MonoBehaviour, new() where N : MonoBehaviour, new()

@@ -6,9 +6,7 @@ using Xunit;
 
 public class AnimalTests : Level
 {
-	static List<Transform> Waypoints(MonoBehaviour mover) => mover.GetType().GetFields()
-		.Where(field => field.FieldType == typeof(Transform) && field.Name.ToLower() != "mytransform")
-		.Select(field => (Transform)field.GetValue(mover)).ToList();
+	static List<Transform> Waypoints(MonoBehaviour mover) => Program.Waypoints(mover.GetType()).ConvertAll(field => (Transform)field.GetValue(mover));
 
 	// The waypoints that the animal comes within 3 of, in turn, over the time given.
 	static List<int> Visits(MonoBehaviour mover, float seconds, int most)
