@@ -57,7 +57,10 @@ public class AnimalTests : Level
 		Assert.False(mover.death);
 		Knock(deer, mover.transform.position);
 		Assert.True(mover.death);
+		var at = mover.transform.position;
+		Play(1);
 		Assert.True(mover.animation.IsPlaying("death"));
+		Assert.Equal(at, mover.transform.position);
 	}
 
 	public static TheoryData<Func<Vector3, MonoBehaviour>, float> Fleeing => new TheoryData<Func<Vector3, MonoBehaviour>, float>

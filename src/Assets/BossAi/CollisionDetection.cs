@@ -18,6 +18,8 @@ public class CollisionDetection : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
+	if(death== true)
+	return ;
 	if(no==1)
 	{
 	distance = (this.startpoint.position -  mytransform.position).magnitude;
