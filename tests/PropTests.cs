@@ -96,10 +96,12 @@ public class PropTests : Level
 		box.transform.position = new Vector3(30, 0, 0);
 		box.transform.Rotate(new Vector3(0, 90, 0));
 		Assert.Equal(resets ? 0 : 1, box.GetComponent<Rigidbody>().velocity.magnitude);
+		box.GetComponent<Rigidbody>().velocity = new Vector3(0, -1, 0);
 		Play(4.98f);
 		Assert.Equal(30, box.transform.position.x);
 		Play(0.02f);
 		Assert.Equal(resets ? 10 : 30, box.transform.position.x);
 		Assert.Equal(resets ? 1 : 0, box.transform.forward.z, 3);
+		Assert.Equal(resets ? 0 : 1, box.GetComponent<Rigidbody>().velocity.magnitude);
 	}
 }

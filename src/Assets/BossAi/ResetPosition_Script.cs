@@ -69,6 +69,8 @@ public class ResetPosition_Script : MonoBehaviour
 		Debug.Log("in restart bal function");
 				this.transform.position = initialPos;
 				this.transform.rotation=originalRotation;
+				rigidbody.velocity=Vector3.zero;
+				rigidbody.angularVelocity=Vector3.zero;
 				Debug.Log ("Initial Position After :" + initialPos);
 				Debug.Log ("Initial Rotation After :" + originalRotation);
 		}
