@@ -101,6 +101,15 @@ public class DeerTests : Level
 		deer.transform.position = new Vector3(12, 0, 0);
 		Play(0.02f);
 		Assert.Contains("21", Host.Drawn);
+
+		// Entered again soon after, it counts tenfold for its own 4 s.
+		deer.transform.position = new Vector3(20, 0, 0);
+		Play(0.02f);
+		deer.transform.position = new Vector3(10, 0, 0);
+		Play(3.9f);
+		deer.transform.position = new Vector3(11, 0, 0);
+		Play(0.02f);
+		Assert.Contains("49", Host.Drawn);
 	}
 
 	[Fact]

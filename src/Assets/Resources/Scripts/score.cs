@@ -6,6 +6,7 @@ public class score : MonoBehaviour {
 	private float distanceTravelled;
 	private float scorecount;
 	private Vector3 lastPosition;
+	private bool waiting;
 	
 	public static bool doublescore = false;
 	
@@ -26,7 +27,11 @@ public class score : MonoBehaviour {
 		{
 		distanceTravelled += Vector3.Distance(transform.position, lastPosition)*10;
 		
+		if(!waiting)
+		{
+		waiting = true;
 		StartCoroutine(WaitFortime());
+		}
 		}
 		else
 		{
@@ -52,5 +57,6 @@ public class score : MonoBehaviour {
 	{
 		yield return new WaitForSeconds(4);
 		doublescore = false;
+		waiting = false;
 	}
 }
