@@ -63,43 +63,43 @@ public class countobject : MonoBehaviour {
 		{
 		count+=5;
 		sound.SetActive(true);
-		StartCoroutine(wiatforseconds());
+		StartCoroutine(hidesound());
 		}
 		else if(collision.gameObject.tag=="Box3")
 		{
 		count+=3;
 		sound.SetActive(true);
-		StartCoroutine(wiatforseconds());
+		StartCoroutine(hidesound());
 		}
 		else if(collision.gameObject.tag=="Box4")
 		{
 		count+=7;
 		sound.SetActive(true);
-		StartCoroutine(wiatforseconds());
+		StartCoroutine(hidesound());
 		}
 		else if(collision.gameObject.tag=="Box5")
 		{
 		count+=6;
 		sound.SetActive(true);
-		StartCoroutine(wiatforseconds());
+		StartCoroutine(hidesound());
 		}
 		else if(collision.gameObject.tag=="Box6")
 		{
 		count+=10;
 		sound.SetActive(true);
-		StartCoroutine(wiatforseconds());
+		StartCoroutine(hidesound());
 		}
 		else if(collision.gameObject.tag=="Box7")
 		{
 		count+=8;
 		sound.SetActive(true);
-		StartCoroutine(wiatforseconds());
+		StartCoroutine(hidesound());
 		}
 		else if(collision.gameObject.tag=="Box8")
 		{
 		count+=9;
 		sound.SetActive(true);
-		StartCoroutine(wiatforseconds());
+		StartCoroutine(hidesound());
 		}
 	
 	}
@@ -138,7 +138,7 @@ scale.y = Screen.height / originalHeight;
 	hidepopup=true;
 	}
 	
-	IEnumerator wiatforseconds()
+	IEnumerator hidesound()
 	{
 	yield return new WaitForSeconds(1);
 	sound.SetActive(false);
