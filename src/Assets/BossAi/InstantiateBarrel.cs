@@ -29,7 +29,7 @@ public bool isDestroy;
 	}
 	IEnumerator waittoLoad(){
 	
-				GameObject clone = (GameObject) Instantiate(obj,  new Vector3(pos.x, pos.y , pos.z) , Quaternion.identity);
+				GameObject clone = (GameObject) Instantiate(obj, pos, Quaternion.identity);
 				clone.SetActive(false);
 				yield return new WaitForSeconds(7);
 				clone.SetActive(true);

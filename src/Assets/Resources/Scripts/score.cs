@@ -50,7 +50,7 @@ public class score : MonoBehaviour {
 	
 	void OnGUI()
 	{
-		GUI.Label(new Rect(10,10,100,100), (scorecount).ToString());
+		GUI.Label(new Rect(10,10,100,100), scorecount.ToString());
 	}
 	
 	IEnumerator WaitFortime()
