@@ -10,11 +10,11 @@ using UnityEngine;
 
 public static class Program
 {
-	const float Frame = 0.02f;
+	public const float Frame = 0.02f;
 	static GameObject deer, joystick, starCube, sound, pickup;
 	static readonly List<MonoBehaviour> animals = new List<MonoBehaviour>();
 	static readonly List<AudioSource> speakers = new List<AudioSource>();
-	static int opened, seconds;
+	static int opened, frames;
 
 	public static void Main()
 	{
@@ -245,7 +245,7 @@ public static class Program
 	static void Step()
 	{
 		Host.Frame(Frame);
-		if (++seconds % 50 == 0) Show(seconds / 50 + " s");
+		if (++frames % 50 == 0) Show(frames / 50 + " s");
 	}
 
 	static void Tap(string button, float x, float y)

@@ -13,9 +13,9 @@ public class AnimalTests : Level
 	{
 		var points = Waypoints(mover);
 		var visits = new List<int>();
-		for (int frame = 0; frame < seconds / 0.02f && visits.Count < most; frame++)
+		for (int frame = 0; frame < seconds / Program.Frame && visits.Count < most; frame++)
 		{
-			Host.Frame(0.02f);
+			Host.Frame(Program.Frame);
 			int near = points.FindIndex(point => Vector3.Distance(point.position, mover.transform.position) < 3);
 			if (near >= 0 && (visits.Count == 0 || visits[visits.Count - 1] != near)) visits.Add(near);
 		}
@@ -82,8 +82,8 @@ public class AnimalTests : Level
 	static float Step(MonoBehaviour mover)
 	{
 		var from = mover.transform.position;
-		Host.Frame(0.02f);
-		return Vector3.Distance(from, mover.transform.position) / 0.02f;
+		Host.Frame(Program.Frame);
+		return Vector3.Distance(from, mover.transform.position) / Program.Frame;
 	}
 
 	[Theory]

@@ -28,22 +28,22 @@ public abstract class Level
 
 	protected static void Play(float seconds)
 	{
-		for (int frame = 0; frame < Math.Round(seconds / 0.02f); frame++) Host.Frame(0.02f);
+		for (int frame = 0; frame < Math.Round(seconds / Program.Frame); frame++) Host.Frame(Program.Frame);
 	}
 
 	protected static void Tap(float x, float y)
 	{
 		Host.Click(x, y);
-		Host.Frame(0.02f);
+		Host.Frame(Program.Frame);
 	}
 
 	// Puts the deer (or anything) at a place, apart from all first, so that it meets what stands there.
 	protected static void Knock(GameObject body, Vector3 at)
 	{
 		body.transform.position = new Vector3(-100, 0, -100);
-		Host.Frame(0.02f);
+		Host.Frame(Program.Frame);
 		body.transform.position = at;
-		Host.Frame(0.02f);
+		Host.Frame(Program.Frame);
 	}
 
 	protected static List<string> Heard(Component owner) => owner.audio.played.ConvertAll(clip => clip.name);
