@@ -61,7 +61,7 @@ public static class Program
 		Crate(new Vector3(58, 0, 0));
 		Star(new Vector3(63, 0, 0));
 		Pickup(new Vector3(63, 0, 6));
-		Double(new Vector3(68, 0, 0));
+		DoubleScore(new Vector3(68, 0, 0));
 		// Near the deer's way, between x 80 and 150: each can see the deer come.
 		Animal<PigAI, animal>(new Vector3(80, 0, 0));
 		Animal<wolf, animal11>(new Vector3(90, 0, 0));
@@ -163,7 +163,7 @@ public static class Program
 		return pickup.AddComponent<Weapon_Rotation>();
 	}
 
-	public static collisionenter Double(Vector3 at) => Prop("double score", at, true).AddComponent<collisionenter>();
+	public static collisionenter DoubleScore(Vector3 at) => Prop("double score", at, true).AddComponent<collisionenter>();
 
 	// An animal with its mover, whose waypoints stand 8 apart from it on a circle, in the order the mover names them.
 	public static T Animal<T>(Vector3 at) where T : MonoBehaviour, new()

@@ -88,7 +88,7 @@ public class DeerTests : Level
 	public void DistanceCountsTenfoldForFourSecondsAfterTheTrigger()
 	{
 		Start();
-		Program.Double(new Vector3(10, 0, 0));
+		Program.DoubleScore(new Vector3(10, 0, 0));
 		deer.transform.position = new Vector3(1, 0, 0);
 		Play(0.02f);
 		Assert.Contains("1", Host.Drawn);
